@@ -44,8 +44,8 @@ namespace Agilent.B1500.Workspace.ServiceInterface
         /// Gets the <see cref="WorkspaceInfo"/> object of the current workspace.
         /// </summary>
         WorkspaceInfo CurrentWorkspace {
-            // This returns a WorkspaceInfo, whose Copy method is shallow and shares the members
-            // collection with the original.
+            // This returns a WorkspaceInfo, whose Copy method gives the copy its own members
+            // collection.
             get;
         }
 

@@ -810,9 +810,12 @@ namespace Agilent.B1500.Workspace.ServiceInterface
         /// Copied <see cref="WorkspaceInfo"/> object.
         /// </returns>
         public WorkspaceInfo Copy() {
-            // This is a shallow copy. The copy and the original share one members collection, so
-            // AddMember or RemoveMember on either one changes both.
-            return ((WorkspaceInfo)this.MemberwiseClone());
+            // The copy gets its own members collection holding the same accounts, so AddMember or
+            // RemoveMember on either one leaves the other alone.
+            WorkspaceInfo copy = (WorkspaceInfo)this.MemberwiseClone();
+            copy.members = new AccountCollection();
+            copy.members.AddRange(this.members);
+            return (copy);
         }
     }
 
